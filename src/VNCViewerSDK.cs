@@ -76,4 +76,30 @@ namespace EldaLio.VNCViewerSDK.Native
 	/// </summary>
 	delegate uint WMKeyToUSBScancode(
 		uint keySymbol);
+	struct Callbacks
+	{
+	}
+	struct VNCPixelFormat
+	{
+		public byte bitsPerPixel, depth, bigEndian, trueColour;
+		public ushort redMax, greenMax, blueMax;
+		public byte redShift, greenShift, blueShift;
+	}
+	enum VNCRotation
+	{
+		Rotation0, Rotation90, Rotation180, Rotation270
+	}
+	[Flags]
+	enum VNCPointerDeviceButton
+	{
+		Left = 1, Middle = 2, Right = 4
+	}
+	enum VNCViewerTransportStatus
+	{
+		Connected, Disconnected
+	}
+	enum VNCViewerProperty
+	{
+		Connected
+	}
 }
